@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using Microsoft.FSharp.Core;
 using FSharp.Compiler.Text;
+using Range = FSharp.Compiler.Text.Range;
 
 namespace FsAutoComplete
 {

@@ -11,12 +11,10 @@ namespace FSharp.InteractiveAutocomplete
   public sealed class Candidate : IEquatable<Candidate>, IStructuralEquatable, IComparable<Candidate>, IComparable, IStructuralComparable
   {
     [CompilerGenerated]
-    [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal string name;
 
     [CompilerGenerated]
-    [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal string help;
 

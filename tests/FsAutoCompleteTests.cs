@@ -72,4 +72,10 @@ public class RangesTests {
     Assert.False(Sites(9).Equals((object)null));
     Assert.False(Sites(9).Equals("Sites", EqualityComparer<object>.Default));
   }
+
+  [Fact]
+  public void ToStringPrintsEveryField() {
+    Assert.Equal("{ Parameters = [|(3,8--3,11)|]\n  Definitions = [|(3,4--3,7); (7,4--7,9)|]\n  Declarations = [||] }",
+      Sites(9).ToString().Replace("\r\n", "\n"));
+  }
 }

@@ -9,6 +9,7 @@ namespace FsAutoComplete
     public static class FsacSemanticTokenSites
     {
         [Serializable]
+        [CompilationMapping(SourceConstructFlags.RecordType)]
         public sealed class Ranges: IEquatable<Ranges>, IStructuralEquatable
         {
             /// <summary>

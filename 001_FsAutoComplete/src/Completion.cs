@@ -36,8 +36,7 @@ namespace FsAutoComplete {
 
       [DynamicDependency(DynamicallyAccessedMemberTypes.PublicFields | DynamicallyAccessedMemberTypes.NonPublicFields | DynamicallyAccessedMemberTypes.PublicNestedTypes | DynamicallyAccessedMemberTypes.NonPublicNestedTypes | DynamicallyAccessedMemberTypes.PublicProperties | DynamicallyAccessedMemberTypes.NonPublicProperties, typeof(Completion.Context))]
       [DebuggerNonUserCode]
-      internal Context(int _tag)
-        : base() {
+      internal Context(int _tag) {
         this._tag = _tag;
       }
 
@@ -108,7 +107,7 @@ namespace FsAutoComplete {
       [DebuggerNonUserCode]
       internal object __DebugDisplay() {
         // This is the debugger view only. ToString uses the unbounded %+A format.
-        PrintfFormat<FSharpFunc<Completion.Context, string>, Unit, string, string> format = new PrintfFormat<FSharpFunc<Completion.Context, string>, Unit, string, string, string>("%+0.8A");
+        PrintfFormat<FSharpFunc<Completion.Context, string>, Unit, string, string> format = new PrintfFormat<FSharpFunc<Completion.Context, string>, Unit, string, string, Completion.Context>("%+0.8A");
         return ExtraTopLevelOperators.PrintFormatToString(format).Invoke(this);
       }
 
@@ -128,8 +127,7 @@ namespace FsAutoComplete {
       public int CompareTo(object obj) {
         // A non-Context argument throws InvalidCastException here. A null argument casts to null
         // and compares as greater.
-        Completion.Context other = (Completion.Context) obj;
-        return this.CompareTo(other);
+        return this.CompareTo((Completion.Context) obj);
       }
 
       /// <summary>
@@ -151,10 +149,9 @@ namespace FsAutoComplete {
       }
 
       public bool Equals(object obj, IEqualityComparer comp) {
-        Completion.Context self = this;
         // Null or any other type yields false rather than throwing.
         Completion.Context other = obj as Completion.Context;
-        return other != null && self.Equals(other, comp);
+        return other != null && this.Equals(other, comp);
       }
 
       public bool Equals(Completion.Context obj, IEqualityComparer comp) {

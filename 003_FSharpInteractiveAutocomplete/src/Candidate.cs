@@ -94,7 +94,7 @@ namespace FSharp.InteractiveAutocomplete
       Candidate candidate = (Candidate)obj;
       if (this != null)
       {
-        if ((Candidate)obj != null)
+        if (candidate != null)
         {
           int num = string.CompareOrdinal(name, candidate.name);
           if (num < 0)
@@ -109,7 +109,7 @@ namespace FSharp.InteractiveAutocomplete
         }
         return 1;
       }
-      if ((Candidate)obj != null)
+      if (candidate != null)
       {
         return -1;
       }
@@ -127,8 +127,8 @@ namespace FSharp.InteractiveAutocomplete
       int num = 0;
       // Hash of help feeds into the hash of name, so swapping the two texts usually gives a
       // different hash. With num at 0 the shift terms add nothing on this first step.
-      num = -1640531527 + ((help == null) ? 0 : help.GetHashCode()) + ((num << 6) + (num >> 2)) | 0;
-      return -1640531527 + ((name == null) ? 0 : name.GetHashCode()) + ((num << 6) + (num >> 2)) | 0;
+      num = -1640531527 + ((help == null) ? 0 : help.GetHashCode()) + ((num << 6) + (num >> 2));
+      return -1640531527 + ((name == null) ? 0 : name.GetHashCode()) + ((num << 6) + (num >> 2));
     }
 
     [CompilerGenerated]
@@ -149,11 +149,10 @@ namespace FSharp.InteractiveAutocomplete
         Candidate candidate = obj as Candidate;
         if (candidate != null)
         {
-          Candidate candidate2 = candidate;
           // Both texts must match exactly and are compared ordinally; null equals only null.
-          if (string.Equals(name, candidate2.name))
+          if (string.Equals(name, candidate.name))
           {
-            return string.Equals(help, candidate2.help);
+            return string.Equals(help, candidate.help);
           }
           return false;
         }

@@ -41,7 +41,7 @@ namespace FsAutoComplete
             {
                // The this-null check can only matter when the method is called without a virtual
                // dispatch; an ordinary instance call never reaches it with null.
-               if ((object)this == null) { return 0 ; } else {
+               if (this == null) { return 0 ; } else {
                   int num = 0;
                   // Folds declarations, then definitions, then parameters, with the same mixing
                   // step each time; changing that order changes every hash value. With num
@@ -60,7 +60,7 @@ namespace FsAutoComplete
                // Arrays are compared element by element through the given comparer, so two values
                // holding different but equal arrays are equal, and this must stay in step with
                // GetHashCode.
-               if ((object)this == null) { return (object)obj == null; } else if ((object)obj == null) { return false ; } else { return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Range[]>(comp, this.parametersField, obj.parametersField) && (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Range[]>(comp, this.definitionsField, obj.definitionsField) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Range[]>(comp, this.declarationsField, obj.declarationsField)); }
+               if (this == null) { return obj == null; } else if (obj == null) { return false ; } else { return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Range[]>(comp, this.parametersField, obj.parametersField) && (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Range[]>(comp, this.definitionsField, obj.definitionsField) && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Range[]>(comp, this.declarationsField, obj.declarationsField)); }
             }
 
             public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
@@ -71,7 +71,7 @@ namespace FsAutoComplete
             public bool Equals(Ranges obj) {
                // Uses ER equality, where NaN equals NaN, unlike the comparer overload, so the two
                // Equals overloads may differ for some element types.
-               if ((object)this == null) { return (object)obj == null; } else if ((object)obj == null) { return false ; } else { return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Range[]>(this.parametersField, obj.parametersField) && (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Range[]>(this.definitionsField, obj.definitionsField) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Range[]>(this.declarationsField, obj.declarationsField)); }
+               if (this == null) { return obj == null; } else if (obj == null) { return false ; } else { return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Range[]>(this.parametersField, obj.parametersField) && (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Range[]>(this.definitionsField, obj.definitionsField) && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Range[]>(this.declarationsField, obj.declarationsField)); }
             }
             public override bool Equals(object obj) {
                Ranges o = obj as Ranges;
